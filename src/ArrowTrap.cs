@@ -57,7 +57,7 @@ public class ArrowTrap : MonoBehaviour {
 		if (other.gameObject.tag == "Player") {
 			
 			// Shoots away from the side it faces: left true gives facingRight true.
-			rangeWeapon.facingRight = !left; //atira para direção oposta a seta
+			rangeWeapon.facingRight = left; //atira para direção oposta a seta
 			rangeWeapon.SendMessage ("shootBullet"); //mensagem para dispara o projetil normal
 
 			if (particle != null) {
