@@ -7,7 +7,7 @@ public class AreaDamage : MonoBehaviour {
 	public float inmuneTime = 0.9f;
 	public DamageText dText;
 
-	private float nextTimeDamage;
+	private float lastDamageTime;
 	private Stats.data spikeData;
 	private ParticleSystem particle;
 	private Animator anim;
@@ -66,7 +66,7 @@ public class AreaDamage : MonoBehaviour {
 			// Damage lands only after more than inmuneTime seconds since the last hit, e.g. hit at
 			// 2.0 s, next after 2.9 s. Stay calls run every step, so this gate sets the damage
 			// rate.
-			if (Time.time > nextTimeDamage + inmuneTime) {
+			if (Time.time > lastDamageTime + inmuneTime) {
 				Stats.Instance.applyDamage (damage);
 				
 				//spawn text
@@ -77,7 +77,7 @@ public class AreaDamage : MonoBehaviour {
 				//send message for applying damage to player
 				newObject.SendMessage ("showDamageOnScreen", spikeData);
 				
-				nextTimeDamage = Time.time;
+				lastDamageTime = Time.time;
 			}
 		}
 	}
