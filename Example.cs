@@ -13,6 +13,7 @@ class Example {
 		spikes.dText = new GameObject().AddComponent<DamageText>();
 		spikes.dText.gameObject.AddComponent<TextMesh>();
 		spikes.SendMessage("Awake");
+		Time.time = 1;
 		spikes.SendMessage("OnTriggerEnter2D", new GameObject().AddComponent<Collider2D>());
 		for (int i = 0; i < 6; i++){
 			Time.time = i * 0.5f;
